@@ -1,0 +1,34 @@
+namespace MELDADEX.POP.Common.Example
+{
+    using MELDADEX.APP.Common;
+    using System;
+
+    /// <summary>
+    /// Does a caller's part: opens a session over a connection and prints what the library gives.
+    /// </summary>
+    public class Program
+    {
+        public static void Main()
+        {
+            SessionApp session = new SessionApp(new dbConnection());
+            session.UserSet.A = 500;
+            session.UserSet.B = 200;
+            session.UserSet.b = 300;
+            foreach (string table in new[] { "item", "SUPPLIER", "Customer", "Department" })
+            {
+                Console.WriteLine("TableMaxRecords({0}) = {1}", table, session.TableMaxRecords(table));
+            }
+
+            session.onActionPerfomed += args => Console.WriteLine("Tool button clicked: {0}", args.GetType().Name);
+            session.RaiseEventToolButtonClicked(new ToolButtonEventArgs());
+
+            ConfigApp changed = new ConfigApp();
+            changed.Ascending = false;
+            changed.MatixLayoutCol = 12;
+            changed.PathPurchaseOrder = "Reports/PurchaseOrder.rpt";
+            session.Config.Copy(changed);
+            Console.WriteLine("Config: Ascending = {0}, MatixLayoutCol = {1}, PathPurchaseOrder = {2}",
+                session.Config.Ascending, session.Config.MatixLayoutCol, session.Config.PathPurchaseOrder);
+        }
+    }
+}
