@@ -29,6 +29,11 @@ namespace MELDADEX.POP.Common.Example
             session.Config.Copy(changed);
             Console.WriteLine("Config: Ascending = {0}, MatixLayoutCol = {1}, PathPurchaseOrder = {2}",
                 session.Config.Ascending, session.Config.MatixLayoutCol, session.Config.PathPurchaseOrder);
+
+            Console.WriteLine("order_doctype 1 = {0}", session.TextOpt["order_doctype", 1]);
+            Console.WriteLine("orderentry_entrytype 2, type 2 = {0}", session.TextOpt["orderentry_entrytype", 2, 2]);
+            Console.WriteLine("item_type 2 = {0}; type 2 = {1}", session.TextOpt["item_type", 2], session.TextOpt["item_type", 2, 2]);
+            Console.WriteLine("order_doctype 9 = {0}", session.TextOpt["order_doctype", 9] ?? "null");
         }
     }
 }
