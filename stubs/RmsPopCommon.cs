@@ -8,7 +8,7 @@ namespace MELDADEX.RMSPOP.Common
     /// </summary>
     public class SessionRMS
     {
-        public const int DefaultMaxRecords = 1000;
+        private const int DefaultMaxRecords = 1000;
 
         private Resource textRms;
 
