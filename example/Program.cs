@@ -14,9 +14,9 @@ namespace MELDADEX.POP.Common.Example
         public static void Main()
         {
             SessionApp session = new SessionApp(new dbConnection());
-            session.UserSet.A = 500;
-            session.UserSet.B = 200;
-            session.UserSet.b = 300;
+            session.UserSet.ItemMaxRecords = 500;
+            session.UserSet.SupplierMaxRecords = 200;
+            session.UserSet.CustomerMaxRecords = 300;
             foreach (string table in new[] { "item", "SUPPLIER", "Customer", "Department" })
             {
                 Console.WriteLine("TableMaxRecords({0}) = {1}", table, session.TableMaxRecords(table));

@@ -43,13 +43,13 @@ namespace MELDADEX.POP.Common
             switch (str)
             {
                 case "CUSTOMER":
-                    return this.UserSet.b;
+                    return this.UserSet.CustomerMaxRecords;
 
                 case "SUPPLIER":
-                    return this.UserSet.B;
+                    return this.UserSet.SupplierMaxRecords;
 
                 case "ITEM":
-                    return this.UserSet.A;
+                    return this.UserSet.ItemMaxRecords;
             }
             return base.TableMaxRecords(table);
         }

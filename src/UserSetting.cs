@@ -1,12 +1,12 @@
 namespace MELDADEX.POP.Common
 {
     /// <summary>
-    /// Plain field holder of the user's record limits: A for ITEM, B for SUPPLIER, b for CUSTOMER.
+    /// Plain field holder of the user's record limits for the ITEM, SUPPLIER and CUSTOMER tables.
     /// </summary>
     public class UserSetting
     {
-        public int A;
-        public int B;
-        public int b;
+        public int ItemMaxRecords;
+        public int SupplierMaxRecords;
+        public int CustomerMaxRecords;
     }
 }

@@ -16,9 +16,9 @@ namespace MELDADEX.POP.Common.Tests
             Assert.NotNull(session.Config);
             Assert.NotNull(session.TextApp);
             Assert.NotNull(session.TextOpt);
-            session.UserSet.A = 10;
-            session.UserSet.B = 20;
-            session.UserSet.b = 30;
+            session.UserSet.ItemMaxRecords = 10;
+            session.UserSet.SupplierMaxRecords = 20;
+            session.UserSet.CustomerMaxRecords = 30;
             Assert.Equal(10, session.TableMaxRecords("item"));
             Assert.Equal(20, session.TableMaxRecords("SUPPLIER"));
             Assert.Equal(30, session.TableMaxRecords("Customer"));
