@@ -11,7 +11,7 @@ namespace MELDADEX.POP.Common
     public class POPDb : AppDb
     {
         /// <summary>
-        /// Every 7.5 literal in this class repeats this value and must change with it.
+        /// The application version this database serves, stamped by Install, Fix and Upgrade.
         /// </summary>
         private const double cAppDbVersion = 7.5;
 
@@ -52,11 +52,10 @@ namespace MELDADEX.POP.Common
         /// </summary>
         public override IEnumerable<AppDbAction> GetActionList_Install()
         {
-            IEnumerable<Stream> createTableScripts = DatabaseHelper.GetCreateTableScripts();
             List<AppDbAction> list = new List<AppDbAction>();
-            foreach (Stream stream in createTableScripts)
+            foreach (Stream stream in DatabaseHelper.GetCreateTableScripts())
             {
-                list.Add(new AppDbAction(this, DbActionEnum.Install) { DbVersion = 7.5, Command = stream });
+                list.Add(new AppDbAction(this, DbActionEnum.Install) { DbVersion = cAppDbVersion, Command = stream });
             }
             return list;
         }
@@ -64,37 +63,37 @@ namespace MELDADEX.POP.Common
         public override AppDbAction GetAction(DbActionEnum action)
         {
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
-            AppDbAction action2 = new AppDbAction(this, action);
+            AppDbAction dbAction = new AppDbAction(this, action);
             switch (action)
             {
                 case DbActionEnum.Install:
-                    action2.DbVersion = 7.5;
-                    action2.Command = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + ".SQL.Init.sql");
+                    dbAction.DbVersion = cAppDbVersion;
+                    dbAction.Command = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + ".SQL.Init.sql");
                     break;
 
                 case DbActionEnum.Remove:
                     // Setting 0.0 returns the database to the not-installed state that
                     // GetActionList treats as Install.
-                    action2.DbVersion = 0.0;
-                    action2.Command = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + ".SQL.Drop.sql");
+                    dbAction.DbVersion = 0.0;
+                    dbAction.Command = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + ".SQL.Drop.sql");
                     break;
 
                 case DbActionEnum.Fix:
-                    action2.DbVersion = 7.5;
-                    action2.Command = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + ".SQL.Fix.sql");
+                    dbAction.DbVersion = cAppDbVersion;
+                    dbAction.Command = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + ".SQL.Fix.sql");
                     break;
 
                 case DbActionEnum.Upgrade:
-                    action2.DbVersion = 7.5;
-                    action2.Command = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + ".SQL.Upgrade.sql");
+                    dbAction.DbVersion = cAppDbVersion;
+                    dbAction.Command = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + ".SQL.Upgrade.sql");
                     break;
 
                 default:
                     // Unlisted actions become None with no command stream.
-                    action2.Action = DbActionEnum.None;
+                    dbAction.Action = DbActionEnum.None;
                     break;
             }
-            return action2;
+            return dbAction;
         }
     }
 }
