@@ -55,8 +55,7 @@ namespace MELDADEX.POP.Common
                 string texts = this.GetResourceText(key, source);
                 if (texts != null)
                 {
-                    char[] separator = new char[] { ';' };
-                    options = texts.Split(separator);
+                    options = texts.Split(';');
                 }
             }
             if ((options == null) || (index >= options.Length))
@@ -78,8 +77,7 @@ namespace MELDADEX.POP.Common
                 if (textSource != items)
                 {
                     textSource = items;
-                    char[] separator = new char[] { ';' };
-                    textItems = items.Split(separator);
+                    textItems = items.Split(';');
                 }
                 if (textItems != null)
                 {
@@ -96,11 +94,11 @@ namespace MELDADEX.POP.Common
         /// <summary>
         /// Type 0 always selects the default list, never a "2" variant.
         /// </summary>
-        public string this[string index, object val]
+        public string this[string option, object val]
         {
             get
             {
-                return this[index, val, 0];
+                return this[option, val, 0];
             }
         }
 
@@ -108,87 +106,86 @@ namespace MELDADEX.POP.Common
         /// The option key is case-insensitive, and an unknown key gives null. Type 2 selects the
         /// second list for the keys that have one, and any other type uses the default list.
         /// </summary>
-        public virtual string this[string index, object val, int type]
+        public virtual string this[string option, object val, int type]
         {
             get
             {
-                int num2 = -1;
+                int index = -1;
                 try
                 {
                     // A null val converts to 0. A value that cannot convert or overflows Int32
                     // throws, is swallowed, and leaves -1, so the result is null. Doubles round to
                     // even, so 2.5 gives index 2.
-                    num2 = Convert.ToInt32(val);
+                    index = Convert.ToInt32(val);
                 }
                 catch
                 {
                 }
-                if (num2 < 0)
+                if (index < 0)
                 {
                     return null;
                 }
-                string str = index.ToLower();
-                switch (str)
+                switch (option.ToLower())
                 {
                     case "item_type":
                         if (type == 2)
                         {
                             // Item type texts come from the RMS resources (source 0). All other
                             // lists come from the app resources (source 1).
-                            return this.GetOption(ref this.itemType2, num2, "TBL_ITEM_ITEMTYPE_OPTION2", 0);
+                            return this.GetOption(ref this.itemType2, index, "TBL_ITEM_ITEMTYPE_OPTION2", 0);
                         }
-                        return this.GetOption(ref this.itemType, num2, "TBL_ITEM_ITEMTYPE_OPTION", 0);
+                        return this.GetOption(ref this.itemType, index, "TBL_ITEM_ITEMTYPE_OPTION", 0);
 
                     case "order_doctype":
-                        return this.GetOption(ref this.orderDocType, num2, "TBL_ORDER_DOCTYPE_OPTION", 1);
+                        return this.GetOption(ref this.orderDocType, index, "TBL_ORDER_DOCTYPE_OPTION", 1);
 
                     case "order_status":
-                        return this.GetOption(ref this.orderStatus, num2, "TBL_ORDER_STATUS_OPTION", 1);
+                        return this.GetOption(ref this.orderStatus, index, "TBL_ORDER_STATUS_OPTION", 1);
 
                     case "order_delstatus":
-                        return this.GetOption(ref this.orderDelStatus, num2, "TBL_ORDER_DELSTATUS_OPTION", 1);
+                        return this.GetOption(ref this.orderDelStatus, index, "TBL_ORDER_DELSTATUS_OPTION", 1);
 
                     case "order_invstatus":
-                        return this.GetOption(ref this.orderInvStatus, num2, "TBL_ORDER_INVSTATUS_OPTION", 1);
+                        return this.GetOption(ref this.orderInvStatus, index, "TBL_ORDER_INVSTATUS_OPTION", 1);
 
                     case "order_invdiscmode":
-                        return this.GetOption(ref this.orderInvDiscMode, num2, "TBL_ORDER_INVDSCMODE_OPTION", 1);
+                        return this.GetOption(ref this.orderInvDiscMode, index, "TBL_ORDER_INVDSCMODE_OPTION", 1);
 
                     case "order_loctype":
-                        return this.GetOption(ref this.orderLocType, num2, "TBL_ORDER_LOCTYPE_OPTION", 1);
+                        return this.GetOption(ref this.orderLocType, index, "TBL_ORDER_LOCTYPE_OPTION", 1);
 
                     case "orderentry_entrytype":
                         if (type == 2)
                         {
-                            return this.GetOption(ref this.orderEntryType2, num2, "TBL_ORDERENTRY_ENTRYTYPE_OPTION2", 1);
+                            return this.GetOption(ref this.orderEntryType2, index, "TBL_ORDERENTRY_ENTRYTYPE_OPTION2", 1);
                         }
-                        return this.GetOption(ref this.orderEntryType, num2, "TBL_ORDERENTRY_ENTRYTYPE_OPTION", 1);
+                        return this.GetOption(ref this.orderEntryType, index, "TBL_ORDERENTRY_ENTRYTYPE_OPTION", 1);
 
                     case "receipt_doctype":
-                        return this.GetOption(ref this.receiptDocType, num2, "TBL_RECEIPT_DOCTYPE_OPTION", 1);
+                        return this.GetOption(ref this.receiptDocType, index, "TBL_RECEIPT_DOCTYPE_OPTION", 1);
 
                     case "receipt_status":
-                        return this.GetOption(ref this.receiptStatus, num2, "TBL_RECEIPT_STATUS_OPTION", 1);
+                        return this.GetOption(ref this.receiptStatus, index, "TBL_RECEIPT_STATUS_OPTION", 1);
 
                     case "invoice_doctype":
-                        return this.GetOption(ref this.invoiceDocType, num2, "TBL_INVOICE_DOCTYPE_OPTION", 1);
+                        return this.GetOption(ref this.invoiceDocType, index, "TBL_INVOICE_DOCTYPE_OPTION", 1);
 
                     case "invoice_status":
-                        return this.GetOption(ref this.invoiceStatus, num2, "TBL_INVOICE_STATUS_OPTION", 1);
+                        return this.GetOption(ref this.invoiceStatus, index, "TBL_INVOICE_STATUS_OPTION", 1);
 
                     case "suppldisc_entrytype":
                         if (type == 2)
                         {
-                            return this.GetOption(ref this.supplDiscEntryType2, num2, "TBL_SUPPLDISC_ENTRYTYPE_OPTION2", 1);
+                            return this.GetOption(ref this.supplDiscEntryType2, index, "TBL_SUPPLDISC_ENTRYTYPE_OPTION2", 1);
                         }
-                        return this.GetOption(ref this.supplDiscEntryType, num2, "TBL_SUPPLDISC_ENTRYTYPE_OPTION", 1);
+                        return this.GetOption(ref this.supplDiscEntryType, index, "TBL_SUPPLDISC_ENTRYTYPE_OPTION", 1);
 
                     case "reqwksh_action":
                         if (type == 2)
                         {
-                            return this.GetOption(ref this.reqWkshActionType2, num2, "TBL_REQWKSH_ACTIONTYPE2", 1);
+                            return this.GetOption(ref this.reqWkshActionType2, index, "TBL_REQWKSH_ACTIONTYPE2", 1);
                         }
-                        return this.GetOption(ref this.reqWkshActionType, num2, "TBL_REQWKSH_ACTIONTYPE", 1);
+                        return this.GetOption(ref this.reqWkshActionType, index, "TBL_REQWKSH_ACTIONTYPE", 1);
                 }
                 return null;
             }

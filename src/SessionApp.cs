@@ -39,8 +39,7 @@ namespace MELDADEX.POP.Common
         /// </summary>
         public override int TableMaxRecords(string table)
         {
-            string str = table.ToUpper();
-            switch (str)
+            switch (table.ToUpper())
             {
                 case "CUSTOMER":
                     return this.UserSet.CustomerMaxRecords;
