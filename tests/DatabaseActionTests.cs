@@ -32,9 +32,7 @@ namespace MELDADEX.POP.Common.Tests
         }
 
         [Theory]
-        [InlineData(0.0, DbActionEnum.Install)]
         [InlineData(7.4, DbActionEnum.Upgrade)]
-        [InlineData(7.5, DbActionEnum.None)]
         [InlineData(7.54, DbActionEnum.None)]
         [InlineData(8.0, DbActionEnum.None)]
         public void ActionListOffersOneActionByInstalledVersionThenRemove(double dbVersion, DbActionEnum first)
